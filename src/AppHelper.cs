@@ -8,7 +8,7 @@ namespace SequencePlay
 {
     public static class AppHelper
     {
-        private static string SettingsPath = @"C:\Temp\SequenceSettings.json";
+        private static string SettingsPath = Path.Combine(Path.GetTempPath(), "SequenceSettings.json");
         public static AppSettings AppSettings { get; set; } = new AppSettings();
         private static RandomNumberGenerator random = RandomNumberGenerator.Create();
 

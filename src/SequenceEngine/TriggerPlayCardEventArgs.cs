@@ -1,0 +1,9 @@
+using System;
+
+namespace SequenceEngine
+{
+    public class TriggerPlayCardEventArgs : EventArgs
+    {
+        public Card Card { get; set; }
+    }
+}
