@@ -84,6 +84,21 @@ namespace SequencePlay.Tests
             return titles;
         }
 
+        /// <summary>
+        /// Gives player 1 one sequence and four tokens on the bottom row; the jack it returns, in
+        /// player 1's hand, makes the second sequence at (9, 5).
+        /// </summary>
+        public static Card OneMoveFromWinning(Game game)
+        {
+            for (int col = 1; col <= 4; col++)
+            {
+                game.Board.SetToken(0, col, Card.TokenColor_Enum.Green);
+                game.Board.SetToken(9, col, Card.TokenColor_Enum.Green);
+            }
+            game.Player1.SequenceCount = 1;
+            return game.Player1.Hand[0] = new Card(Card.CardType_Enum.Jack, Card.SuitType_Enum.Clubs) { TokenColor = Card.TokenColor_Enum.Green };
+        }
+
         public static int Tokens(Game game, Card.TokenColor_Enum color)
         {
             return game.Board.Squares.Count(sq => sq.TokenColor == color);

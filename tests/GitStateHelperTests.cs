@@ -66,13 +66,7 @@ namespace SequencePlay.Tests
             Assert.Equal(bob.Game.Player1.Hand.Select(c => c.ToString(false)), ann.Game.Player1.Hand.Select(c => c.ToString(false)));
 
             // Ann wins with a jack dropped on the board; Bob's poll brings the win over.
-            for (int col = 1; col <= 4; col++)
-            {
-                ann.Game.Board.SetToken(0, col, Card.TokenColor_Enum.Green);
-                ann.Game.Board.SetToken(9, col, Card.TokenColor_Enum.Green);
-            }
-            ann.Game.Player1.SequenceCount = 1;
-            Card jack = ann.Game.Player1.Hand[0] = new Card(Card.CardType_Enum.Jack, Card.SuitType_Enum.Clubs) { TokenColor = Card.TokenColor_Enum.Green };
+            Card jack = OneMoveFromWinning(ann.Game);
             Assert.Equal(new[] { "WINNER" }, Dialogs(() => Drag(ann, jack, 9, 5, drop: true)));
             Assert.Equal(new[] { "WINNER" }, Dialogs(() => Pump(() => bob.Game.Player1.SequenceCount == 2, 20)));
             DataGridView wins = (DataGridView)bob.Controls["dgvPlayer1Wins"];

@@ -99,13 +99,7 @@ namespace SequencePlay.Tests
         {
             frmSequence form = Start(PlayMode_Enum.Player1Vscomputer);
             Game game = form.Game;
-            for (int col = 1; col <= 4; col++)
-            {
-                game.Board.SetToken(0, col, Card.TokenColor_Enum.Green);
-                game.Board.SetToken(9, col, Card.TokenColor_Enum.Green);
-            }
-            game.Player1.SequenceCount = 1;
-            Card jack = game.Player1.Hand[0] = new Card(Card.CardType_Enum.Jack, Card.SuitType_Enum.Clubs) { TokenColor = Card.TokenColor_Enum.Green };
+            Card jack = OneMoveFromWinning(game);
             Assert.Equal(new[] { "WINNER" }, Dialogs(() => Drag(form, jack, 9, 5, drop: true)));
             Assert.Equal("Game over, won by Ann.", Status(form));
             Assert.Equal(2, game.Player1.SequenceCount);
