@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Text.Json.Serialization;
 
 namespace SequenceEngine
@@ -117,29 +119,15 @@ namespace SequenceEngine
         internal int NewSequences(int row, int col, Card.TokenColor_Enum color, bool freeze)
         {
             int count = 0;
-            for (int d = 0; d < 4; d++)
+            Board_Square here = BoardSquare[row, col];
+            foreach (Board_Square[] line in Lines(row, col))
             {
-                for (int start = -4; start <= 0; start++)
+                if (line.All(sq => sq == here || sq.IsCorner || sq.TokenColor == color) && line.Count(sq => sq.IsFrozen) <= 1)
                 {
-                    int shared = 0;
-                    bool sequence = true;
-                    for (int i = start; i < start + 5 && sequence; i++)
+                    count++;
+                    for (int i = 0; i < line.Length && freeze; i++)
                     {
-                        Board_Square sq = Square(row + i * Directions[d, 0], col + i * Directions[d, 1]);
-                        sequence = sq != null && (i == 0 || sq.IsCorner || sq.TokenColor == color);
-                        if (sequence && sq.IsFrozen)
-                        {
-                            shared++;
-                        }
-                    }
-                    if (sequence && shared <= 1)
-                    {
-                        count++;
-                        for (int i = start; i < start + 5 && freeze; i++)
-                        {
-                            Board_Square sq = Square(row + i * Directions[d, 0], col + i * Directions[d, 1]);
-                            sq.IsFrozen = !sq.IsCorner;
-                        }
+                        line[i].IsFrozen = !line[i].IsCorner;
                     }
                 }
             }
@@ -153,30 +141,34 @@ namespace SequenceEngine
         internal int LineScore(int row, int col, Card.TokenColor_Enum color)
         {
             int score = 0;
+            Board_Square here = BoardSquare[row, col];
+            foreach (Board_Square[] line in Lines(row, col))
+            {
+                if (line.All(sq => sq.IsCorner || sq.TokenColor == color || sq.TokenColor == Card.TokenColor_Enum.NONE))
+                {
+                    int tokens = line.Count(sq => sq != here && (sq.IsCorner || sq.TokenColor == color));
+                    score += tokens * tokens * tokens;
+                }
+            }
+            return score;
+        }
+
+        /// <summary>
+        /// The lines of five squares through (row, col) in its row, column and diagonals.
+        /// </summary>
+        IEnumerable<Board_Square[]> Lines(int row, int col)
+        {
             for (int d = 0; d < 4; d++)
             {
                 for (int start = -4; start <= 0; start++)
                 {
-                    int tokens = 0;
-                    for (int i = start; i < start + 5 && tokens >= 0; i++)
+                    Board_Square[] line = Enumerable.Range(start, 5).Select(i => Square(row + i * Directions[d, 0], col + i * Directions[d, 1])).ToArray();
+                    if (!line.Contains(null))
                     {
-                        Board_Square sq = Square(row + i * Directions[d, 0], col + i * Directions[d, 1]);
-                        if (sq == null || (!sq.IsCorner && sq.TokenColor != color && sq.TokenColor != Card.TokenColor_Enum.NONE))
-                        {
-                            tokens = -1;
-                        }
-                        else if (i != 0 && (sq.IsCorner || sq.TokenColor == color))
-                        {
-                            tokens++;
-                        }
-                    }
-                    if (tokens > 0)
-                    {
-                        score += tokens * tokens * tokens;
+                        yield return line;
                     }
                 }
             }
-            return score;
         }
 
         Board_Square Square(int row, int col)
