@@ -56,7 +56,7 @@ namespace SequencePlay.Tests
                 Play(game, game.Player1, Card.CardType_Enum.Jack, 0, col);
             }
             Card ten = new Card(Card.CardType_Enum.Ten, Card.SuitType_Enum.Hearts);
-            game.Player2.Hand[1] = ten;
+            game.Player2.Hand[0] = ten;
             game.EvaluatePlayHand(game.Player2, game.Player1);
             Assert.Equal(-1, ten.BoardRow);
             game.Player2.BestCard = ten;
