@@ -195,17 +195,13 @@ namespace SequenceEngine
         /// A jack goes on any empty square, a ten on an opponent's unfrozen token, any other card on
         /// an empty square of its own face and suit; no card goes on a corner.
         /// </summary>
-        static bool CanPlay(Card card, Board_Square sq)
+        bool CanPlay(Card card, Board_Square sq)
         {
-            if (sq.IsCorner)
-            {
-                return false;
-            }
             if (card.Face == Card.CardType_Enum.Ten)
             {
                 return sq.Status == Card.SquareStatus_Enum.Played && sq.TokenColor != card.TokenColor && !sq.IsFrozen;
             }
-            return sq.Status == Card.SquareStatus_Enum.Empty
+            return Board.IsOpen(sq.Row, sq.Col)
                 && (card.Face == Card.CardType_Enum.Jack || (sq.Face == card.Face && sq.Suit == card.Suit));
         }
     }
