@@ -31,7 +31,7 @@ namespace SequencePlay
         /// </summary>
         public static void SaveSettings()
         {
-            InitSettingsFile();
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsPath));
 
             File.WriteAllText(SettingsPath,
             JsonSerializer.Serialize(AppSettings,

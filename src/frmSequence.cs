@@ -229,7 +229,9 @@ namespace SequencePlay
 					// Corners are drawn stretched in full.
 					Image cropped =  CropTopPortion(img, 30, 50);
 	            	e.Graphics.DrawImage(cropped, e.CellBounds);
+					cropped.Dispose();
 				}	
+				img.Dispose();
 			}
 			
 			// Tokens in a frozen sequence are not drawn. ShowGameBoard shades those cells in
@@ -244,6 +246,7 @@ namespace SequencePlay
 			
 			    // Draw the token on the board
 			    e.Graphics.DrawImage(tokenImage, new Rectangle(x, y, tokenImage.Width, tokenImage.Height));
+				tokenImage.Dispose();
 			
 			}
 	
@@ -610,10 +613,14 @@ namespace SequencePlay
 
 		/// <summary>
 		/// Runs on the UI thread. e.Result holds an Exception for a failed pull, a Game for a new
-		/// move, or null when all polls ran out.
+		/// move, or null when all polls ran out. A cancelled poll has none and ends here at once.
 		/// </summary>
 		private void backgroundWorker_Poll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Cancelled)
+			{
+				return;
+			}
 			tsStatusLabel.Text = "Ready";
 
 			// Poll for the boardNN.txt file
@@ -1095,6 +1102,7 @@ namespace SequencePlay
 						// Wait for thread to be done before starting up again
 						while (backgroundWorker_Poll.IsBusy)
 						{
+							Application.DoEvents();
 							Thread.Sleep(100);
 						}
 						backgroundWorker_Poll.RunWorkerAsync(Token);
@@ -1292,6 +1300,7 @@ namespace SequencePlay
 		private void frmSequence_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			AppHelper.SaveGameUIForm(this.Location);
+			backgroundWorker_Poll.CancelAsync();
 		}
 
 		protected override void Dispose(bool disposing)

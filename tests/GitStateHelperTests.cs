@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -87,10 +88,38 @@ namespace SequencePlay.Tests
             Assert.True(ann.Controls["btnMove"].Enabled);
 
             // A failed pull shows in an Oops! box.
-            System.ComponentModel.BackgroundWorker poll = Get<System.ComponentModel.BackgroundWorker>(bob, "backgroundWorker_Poll");
+            BackgroundWorker poll = Get<BackgroundWorker>(bob, "backgroundWorker_Poll");
             Directory.Delete(Clone, true);
             Assert.Equal(new[] { "Oops!" }, Dialogs(() => Pump(() => !poll.IsBusy, 20)));
             ann.Close();
+            bob.Close();
+        }
+
+        [Fact]
+        public void NewGameAfterAFinishedGameStopsTheRunningPollAndStartsAnother()
+        {
+            // Bob, who is not player 1, opens the next game after Ann's win and waits for her move.
+            Remote();
+            Game won = new Game("500001", true);
+            won.StartPlay();
+            won.Player1.SequenceCount = 2;
+            won.Player1Wins = 1;
+            frmSequence bob = Start(PlayMode_Enum.Player1VsPlayer2, me: "Bob", token: "500001", game: won);
+            BackgroundWorker poll = Get<BackgroundWorker>(bob, "backgroundWorker_Poll");
+            Assert.True(poll.IsBusy);
+
+            // That game ends too, and New Game is pressed while the poll still runs.
+            bob.Game.Player1.SequenceCount = 2;
+            Dialogs(() => Invoke(bob, "DeclareWinner", "Ann"));
+            System.Threading.Thread test = System.Threading.Thread.CurrentThread;
+            using (new System.Threading.Timer(_ => test.Interrupt(), null, 30000, System.Threading.Timeout.Infinite))
+            {
+                Assert.Empty(Dialogs(() => ((Button)bob.Controls["btnNewGame"]).PerformClick()));
+            }
+            Assert.True(poll.IsBusy);
+            Assert.Equal(0, bob.Game.Player1.SequenceCount);
+            // Mono drops what the completed handler throws; a cancelled poll must end quietly.
+            Invoke(bob, "backgroundWorker_Poll_RunWorkerCompleted", poll, new RunWorkerCompletedEventArgs(null, null, true));
             bob.Close();
         }
     }
