@@ -10,7 +10,7 @@ namespace SequencePlay
 {
 	public class frmSequence : Form
 	{
-	    // Replace BoardPanel with DataGridView for board display
+	    // The game board
 	    private DataGridView dgvBoard;		
 	
 		private const int cellWidth = 42;
@@ -137,7 +137,7 @@ namespace SequencePlay
 
 		}
 		
-		// New method to update the DataGridView with board squares
+		// Updates the DataGridView with the board squares
 		private void ShowGameBoard(object sender, EventArgs e)
 		{
 			for (int i = 0; i < 10; i++)
@@ -431,7 +431,7 @@ namespace SequencePlay
 
 		}
 
-	    // Add event handler for card play with animation
+	    // Colours the square of the card just played
 	    private void TriggerPlayCard(object sender, TriggerPlayCardEventArgs e)
 	    {
 			Card card = e.Card;
