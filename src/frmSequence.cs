@@ -140,9 +140,9 @@ namespace SequencePlay
 		// Updates the DataGridView with the board squares
 		private void ShowGameBoard(object sender, EventArgs e)
 		{
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < Board.Size; i++)
 			{
-				for (int j = 0; j < 10; j++)
+				for (int j = 0; j < Board.Size; j++)
 				{
 					DataGridViewCell cell = dgvBoard.Rows[i].Cells[j];
 					cell.Style.BackColor =  Game.Board.BackColor(i,j);
@@ -861,8 +861,8 @@ namespace SequencePlay
 			};
 
 		    // Configure columns and rows with fixed dimensions
-		    this.dgvBoard.RowCount = 10;
-		    this.dgvBoard.ColumnCount = 10;
+		    this.dgvBoard.RowCount = Board.Size;
+		    this.dgvBoard.ColumnCount = Board.Size;
 		    this.dgvBoard.ScrollBars = ScrollBars.None;
 			this.dgvBoard.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
 			this.dgvBoard.RowTemplate.Height = cellHeight;
@@ -877,9 +877,9 @@ namespace SequencePlay
 		    this.dgvBoard.DefaultCellStyle.ForeColor = Color.Black;
 		    this.dgvBoard.CellBorderStyle = DataGridViewCellBorderStyle.Single;
 
-		    for (int i = 0; i < 10; i++)
+		    for (int i = 0; i < Board.Size; i++)
 			{
-				for (int j = 0; j < 10; j++)
+				for (int j = 0; j < Board.Size; j++)
 				{
 					this.dgvBoard.Columns[j].Width = cellWidth; 
 					this.dgvBoard.Columns[j].MinimumWidth = cellWidth;
