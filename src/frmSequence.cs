@@ -199,11 +199,11 @@ namespace SequencePlay
 				// Relies on wins being reset above 4, since the grid has only 4 cells.
 				for (int i = 0; i < Game.Player1Wins; i ++)
 				{
-					dgvPlayer1Wins.Rows[0].Cells[i].Value = (Image)Properties.Resources.ResourceManager.GetObject("tokengreen"); 
+					dgvPlayer1Wins.Rows[0].Cells[i].Value = Properties.Resources.ResourceManager.GetObject("tokengreen"); 
 				}
 				for (int i = 0; i < Game.Player2Wins; i ++)
 				{
-					dgvPlayer2Wins.Rows[0].Cells[i].Value = (Image)Properties.Resources.ResourceManager.GetObject("tokenblue"); 
+					dgvPlayer2Wins.Rows[0].Cells[i].Value = Properties.Resources.ResourceManager.GetObject("tokenblue"); 
 				}
 			}
 			else
@@ -997,9 +997,7 @@ namespace SequencePlay
 			}
             this.PopulateRestoreCombo();
 
-			Game game = Game.RestoreGame(state);
-			
-			this.Game = game;
+			this.Game = Game.RestoreGame(state);
 
             this.InitializeGame();
 
@@ -1097,7 +1095,7 @@ namespace SequencePlay
 						if (code != 0)
 						{
 							PollOopsMessage(error);
-							return;;
+							return;
 						}
 						// Wait for thread to be done before starting up again
 						while (backgroundWorker_Poll.IsBusy)
@@ -1134,7 +1132,7 @@ namespace SequencePlay
 					if (code != 0)
 					{
 						PollOopsMessage(error);
-						return;;
+						return;
 					}
 					
 					if (Game.WhoseMoveIsIt == 1)
@@ -1277,9 +1275,7 @@ namespace SequencePlay
 			{
 				AppHelper.AppSettings.GameY = 100;
 			}
-	        Point loc = new Point(AppHelper.AppSettings.GameX, AppHelper.AppSettings.GameY);
-	        
-			this.Location = loc;
+			this.Location = new Point(AppHelper.AppSettings.GameX, AppHelper.AppSettings.GameY);
 
 
 			if (this.AppSettings.IAmPlayer1())
