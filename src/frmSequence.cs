@@ -56,8 +56,8 @@ namespace SequencePlay
 		private System.Windows.Forms.Label lblPlayer2Wins;
 		private System.Windows.Forms.Label lblPlayer1Polling;
 		private System.Windows.Forms.Label lblPlayer2Polling;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.Panel pnlPlayer1Token;
+		private System.Windows.Forms.Panel pnlPlayer2Token;
 		
 		int state
 		{ get; set; }
@@ -1351,8 +1351,8 @@ namespace SequencePlay
 			this.lblPlayer2Wins = new System.Windows.Forms.Label();
 			this.lblPlayer1Polling = new System.Windows.Forms.Label();
 			this.lblPlayer2Polling = new System.Windows.Forms.Label();
-			this.panel1 = new System.Windows.Forms.Panel();
-			this.panel2 = new System.Windows.Forms.Panel();
+			this.pnlPlayer1Token = new System.Windows.Forms.Panel();
+			this.pnlPlayer2Token = new System.Windows.Forms.Panel();
 			this.pnlPlayer1Hand.SuspendLayout();
 			this.pnlPlayer2Hand.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
@@ -1868,25 +1868,25 @@ namespace SequencePlay
 			this.lblPlayer2Polling.Text = "**********";
 			this.lblPlayer2Polling.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// panel1
+			// pnlPlayer1Token
 			// 
-			this.panel1.BackgroundImage = global::SequencePlay.Properties.Resources.tokengreen;
-			this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.panel1.Location = new System.Drawing.Point(18, 128);
-			this.panel1.Margin = new System.Windows.Forms.Padding(0);
-			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(35, 32);
-			this.panel1.TabIndex = 35;
+			this.pnlPlayer1Token.BackgroundImage = global::SequencePlay.Properties.Resources.tokengreen;
+			this.pnlPlayer1Token.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.pnlPlayer1Token.Location = new System.Drawing.Point(18, 128);
+			this.pnlPlayer1Token.Margin = new System.Windows.Forms.Padding(0);
+			this.pnlPlayer1Token.Name = "pnlPlayer1Token";
+			this.pnlPlayer1Token.Size = new System.Drawing.Size(35, 32);
+			this.pnlPlayer1Token.TabIndex = 35;
 			// 
-			// panel2
+			// pnlPlayer2Token
 			// 
-			this.panel2.BackgroundImage = global::SequencePlay.Properties.Resources.tokenblue;
-			this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.panel2.Location = new System.Drawing.Point(637, 128);
-			this.panel2.Margin = new System.Windows.Forms.Padding(0);
-			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(35, 32);
-			this.panel2.TabIndex = 36;
+			this.pnlPlayer2Token.BackgroundImage = global::SequencePlay.Properties.Resources.tokenblue;
+			this.pnlPlayer2Token.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.pnlPlayer2Token.Location = new System.Drawing.Point(637, 128);
+			this.pnlPlayer2Token.Margin = new System.Windows.Forms.Padding(0);
+			this.pnlPlayer2Token.Name = "pnlPlayer2Token";
+			this.pnlPlayer2Token.Size = new System.Drawing.Size(35, 32);
+			this.pnlPlayer2Token.TabIndex = 36;
 			// 
 			// frmSequence
 			// 
@@ -1895,8 +1895,8 @@ namespace SequencePlay
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.ClientSize = new System.Drawing.Size(805, 633);
-			this.Controls.Add(this.panel2);
-			this.Controls.Add(this.panel1);
+			this.Controls.Add(this.pnlPlayer2Token);
+			this.Controls.Add(this.pnlPlayer1Token);
 			this.Controls.Add(this.lblPlayer2Polling);
 			this.Controls.Add(this.lblPlayer1Polling);
 			this.Controls.Add(this.lblPlayer2Wins);
